@@ -1,5 +1,4 @@
 using Volo.Abp.Application.Dtos;
-using Volo.Abp.Data;
 
 namespace QuaviNia.XTime.CMS.Article.Public.Dtos
 {
