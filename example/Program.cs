@@ -17,7 +17,8 @@ using Volo.Abp.Authorization.Permissions;
 using var application = await AbpApplicationFactory.CreateAsync<CMSExampleModule>(options =>
 	options.Configuration.BasePath = AppContext.BaseDirectory);
 await application.InitializeAsync();
-var services = application.ServiceProvider.CreateScope().ServiceProvider;
+using var scope = application.ServiceProvider.CreateScope();
+var services = scope.ServiceProvider;
 
 // Sign-in's part: the signed-in user holds every CMS permission.
 services.GetRequiredService<PermissionGrantStore>().Grant([.. CMSPermissions.GetAll(), .. CMSAdminPermissions.GetAll()]);
