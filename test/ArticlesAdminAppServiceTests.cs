@@ -4,6 +4,7 @@ using QuaviNia.XTime.CMS.Article.Admin.Dtos;
 using QuaviNia.XTime.CMS.Enum.Article;
 using QuaviNia.XTime.CMS.EntityFrameworkCore;
 using QuaviNia.XTime.Site.Enum.Channel;
+using System.ComponentModel.DataAnnotations;
 using Volo.Abp;
 using Xunit;
 
@@ -115,6 +116,15 @@ public class ArticlesAdminAppServiceTests : CMSTestBase
 		var second = await Articles.GetPageAsync(new ArticlesPageRequestDto { ChannelId = Channel.Id, PageNumber = 2, PageSize = 2 });
 		Assert.Equal(3, second.TotalCount);
 		Assert.Single(second.Items);
+	}
+
+	[Fact]
+	public async Task GetPage_without_a_channel_fails_validation_and_lists_nothing()
+	{
+		var input = new ArticlesPageRequestDto();
+
+		Assert.False(Validator.TryValidateObject(input, new ValidationContext(input), null, true));
+		await Assert.ThrowsAsync<InvalidOperationException>(() => Articles.GetPageAsync(input));
 	}
 
 	[Fact]

@@ -4,6 +4,7 @@ using QuaviNia.XTime.CMS.Admin.Article;
 using QuaviNia.XTime.CMS.Article.Public.Dtos;
 using QuaviNia.XTime.CMS.Enum.Article;
 using QuaviNia.XTime.CMS.EntityFrameworkCore;
+using System.ComponentModel.DataAnnotations;
 using Volo.Abp;
 using Xunit;
 
@@ -84,6 +85,18 @@ public class ArticlesPublicAppServiceTests : CMSTestBase
 		var newest = await Articles.GetPageNewestAsync(new() { ChannelId = Channel.Id, Keyword = "Storm", PageNumber = 2, PageSize = 1 });
 		Assert.Equal(2, newest.TotalCount);
 		Assert.Single(newest.Items);
+	}
+
+	[Fact]
+	public async Task Both_lists_without_a_channel_fail_validation_and_list_nothing()
+	{
+		var page = new ArticlesPageRequestDto();
+		var newest = new ArticlesNewestPageRequestDto();
+
+		Assert.False(Validator.TryValidateObject(page, new ValidationContext(page), null, true));
+		Assert.False(Validator.TryValidateObject(newest, new ValidationContext(newest), null, true));
+		await Assert.ThrowsAsync<InvalidOperationException>(() => Articles.GetPageAsync(page));
+		await Assert.ThrowsAsync<InvalidOperationException>(() => Articles.GetPageNewestAsync(newest));
 	}
 
 	[Fact]

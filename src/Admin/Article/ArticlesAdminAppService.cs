@@ -35,7 +35,7 @@ public class ArticlesAdminAppService : CMSAppService, IArticlesAdminAppService
 	public async Task<PagedResultDto<ArticlesPageDto>> GetPageAsync(ArticlesPageRequestDto input)
 	{
 		await CheckPolicyAsync(CMSAdminPermissions.Articles.Default);
-		var query = QueryArticles(input.ChannelId, input.CategoryId, input.TagId, input.Keyword, input.Status, input.IsTop, input.IsHot);
+		var query = QueryArticles(input.ChannelId.Value, input.CategoryId, input.TagId, input.Keyword, input.Status, input.IsTop, input.IsHot);
 		return await GetArticlePageAsync<ArticlesPageDto>(query, input);
 	}
 

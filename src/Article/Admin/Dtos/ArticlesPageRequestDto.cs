@@ -16,7 +16,7 @@ namespace QuaviNia.XTime.CMS.Article.Admin.Dtos
 		/// 频道ID
 		/// </summary>
 		[Required(ErrorMessage = "{0}不能为空。")]
-		public Guid ChannelId { get; set; }
+		public Guid? ChannelId { get; set; }
 
 		/// <summary>
 		/// 分类ID

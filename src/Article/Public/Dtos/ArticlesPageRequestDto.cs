@@ -13,7 +13,7 @@ public class ArticlesPageRequestDto : PagingBase
 	/// 频道Id
 	/// </summary>
 	[Required(ErrorMessage = "{0}不能为空。")]
-	public Guid ChannelId { get; set; }
+	public Guid? ChannelId { get; set; }
 
 	/// <summary>
 	/// 分类Id

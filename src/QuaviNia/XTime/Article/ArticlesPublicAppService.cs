@@ -19,13 +19,13 @@ public class ArticlesPublicAppService : CMSAppService, IArticlesPublicAppService
 
 	public async Task<PagedResultDto<ArticlesPageDto>> GetPageAsync(ArticlesPageRequestDto input)
 	{
-		var query = QueryArticles(input.ChannelId, input.CategoryId, input.TagId, input.Keyword, ArticleStatus.Published, input.IsTop, input.IsHot);
+		var query = QueryArticles(input.ChannelId.Value, input.CategoryId, input.TagId, input.Keyword, ArticleStatus.Published, input.IsTop, input.IsHot);
 		return await GetArticlePageAsync<ArticlesPageDto>(query, input);
 	}
 
 	public async Task<PagedResultDto<ArticlesPageDto>> GetPageNewestAsync(ArticlesNewestPageRequestDto input)
 	{
-		var query = QueryArticles(input.ChannelId, input.CategoryId, input.TagId, input.Keyword, ArticleStatus.Published);
+		var query = QueryArticles(input.ChannelId.Value, input.CategoryId, input.TagId, input.Keyword, ArticleStatus.Published);
 		return await GetArticlePageAsync<ArticlesPageDto>(query, input, newestOnly: true);
 	}
 
